@@ -81,13 +81,13 @@ namespace GeneXus.Programs
 		void executePrivate( )
 		{
 			AV16Cancela = 0;
-			AV15Mes = (short)(NumberUtil.Int( (long)(AV8D8FecDesde/ (decimal)(10000))));
+			AV15Mes = (short)(NumberUtil.Int( AV8D8FecDesde/ (decimal)(10000)));
 			if ( ( AV15Mes == 0 ) || ( AV15Mes > 12 ) )
 			{
 				AV16Cancela = 1;
 			}
 			AV17NumAux = AV15Mes;
-			AV17NumAux = (int)(AV17NumAux*10000);
+			AV17NumAux = AV17NumAux*10000;
 			if ( AV16Cancela == 0 )
 			{
 				if ( AV8D8FecDesde - AV17NumAux > 9999 )
@@ -101,7 +101,7 @@ namespace GeneXus.Programs
 			}
 			if ( AV16Cancela == 0 )
 			{
-				AV9MesDesde = context.localUtil.YMDToD( (int)(AV10Anio), (int)(AV15Mes), 1);
+				AV9MesDesde = context.localUtil.YMDToD( AV10Anio, AV15Mes, 1);
 			}
 			cleanup();
 		}
