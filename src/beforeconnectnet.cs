@@ -83,9 +83,7 @@ namespace GeneXus.Programs
 				{
 					AV16SDT_Datos_Conexion.gxTpr_Servidor = StringUtil.StringReplace( AV14valor, ":", ",");
 					new leegenteini(context ).execute( "usuario", out  AV14valor, out  AV13retN) ;
-					GXt_char1 = AV14valor;
-					new pdecryp64(context ).execute(  AV14valor, out  GXt_char1) ;
-					AV14valor = GXt_char1;
+					new pdecryp64(context ).execute(  AV14valor, out  AV14valor) ;
 					AV14valor = StringUtil.Substring( AV14valor, 3, 100);
 					AV16SDT_Datos_Conexion.gxTpr_Usuariobd = AV14valor;
 					new leegenteini(context ).execute( "contraseña", out  AV14valor, out  AV13retN) ;
@@ -93,15 +91,11 @@ namespace GeneXus.Programs
 					{
 						new leegenteini(context ).execute( "contrasenia", out  AV14valor, out  AV13retN) ;
 					}
-					GXt_char1 = AV14valor;
-					new pdecryp64(context ).execute(  AV14valor, out  GXt_char1) ;
-					AV14valor = GXt_char1;
+					new pdecryp64(context ).execute(  AV14valor, out  AV14valor) ;
 					AV14valor = StringUtil.Substring( AV14valor, 3, 100);
 					AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = AV14valor;
-					GXt_char1 = "";
 					new pencryp64(context ).execute(  AV16SDT_Datos_Conexion.gxTpr_Usuariobd, out  GXt_char1) ;
 					AV16SDT_Datos_Conexion.gxTpr_Usuariobd = GXt_char1;
-					GXt_char1 = "";
 					new pencryp64(context ).execute(  AV16SDT_Datos_Conexion.gxTpr_Contraseniabd, out  GXt_char1) ;
 					AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = GXt_char1;
 					new set_sdt_datos_conexion(context ).execute(  AV16SDT_Datos_Conexion) ;
@@ -112,10 +106,8 @@ namespace GeneXus.Programs
 					GX_msglist.addItem(Gx_msg);
 				}
 			}
-			GXt_char1 = "";
 			new pdecryp64(context ).execute(  AV16SDT_Datos_Conexion.gxTpr_Usuariobd, out  GXt_char1) ;
 			AV16SDT_Datos_Conexion.gxTpr_Usuariobd = GXt_char1;
-			GXt_char1 = "";
 			new pdecryp64(context ).execute(  AV16SDT_Datos_Conexion.gxTpr_Contraseniabd, out  GXt_char1) ;
 			AV16SDT_Datos_Conexion.gxTpr_Contraseniabd = GXt_char1;
 			if ( StringUtil.StrCmp(StringUtil.Upper( AV11DBConnection.Id), "DEFAULT") == 0 )
